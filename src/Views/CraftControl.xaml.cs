@@ -1,0 +1,34 @@
+using OXCRulesetEditor.Entities;
+
+namespace OXCRulesetEditor.Views
+{
+    /// <summary>
+    /// Interaction logic for CraftControl.xaml
+    /// </summary>
+    public partial class CraftControl : RulesetObjectControl
+    {
+        public CraftControl()
+        {
+            InitializeComponent();
+        }
+
+        public override void Refresh(RulesetObject model)
+        {
+            // The base refresh runs first; a model that is not a Craft throws on the cast.
+            base.Refresh(model);
+            Refresh((Craft)model);
+        }
+
+        private void Refresh(Craft model)
+        {
+            DataContext = model;
+            Name = model.Type;
+
+            // With no terrain data, the terrain control keeps the previous craft's content.
+            if (model.BattlescapeTerrainData != null)
+            {
+                _terrainControl.Refresh(model.BattlescapeTerrainData);
+            }
+        }
+    }
+}
