@@ -16,7 +16,7 @@ namespace OXCRulesetEditor.Services
             {
                 // The third argument is YamlDotNet's ignoreUnmatched flag, so keys with no
                 // matching property are skipped rather than failing the load.
-                var deserializer = new Deserializer(null, null, true);
+                var deserializer = new Deserializer(null, null, true, YamlAliasAttribute.CreateOverrides());
 
                 return deserializer.Deserialize<Ruleset>(sr);
             }
@@ -27,7 +27,7 @@ namespace OXCRulesetEditor.Services
         /// </summary>
         public void Serialize(StreamWriter sw,RulesetSM ruleset)
         {
-            var serializer = new Serializer();
+            var serializer = new Serializer(SerializationOptions.None, null, YamlAliasAttribute.CreateOverrides());
                 
             serializer.Serialize(sw, ruleset);
         }
