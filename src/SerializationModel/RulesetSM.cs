@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using YamlDotNet.Serialization;
-using OXCRulesetEditor.Utilities;
 using OXCRulesetEditor.ViewModel;
 using OXCRulesetEditor.Common;
 using YamlDotNet.Core.Events;
