@@ -24,11 +24,8 @@ namespace OXCRulesetEditor.Views
             DataContext = model;
             Name = model.Type;
 
-            // With no stats, the stat control keeps whatever it showed for the previous armor.
-            if (model.Stats != null)
-            {
-                _statControl.Refresh(model.Stats);
-            }
+            // With no stats, the stat control is cleared rather than keeping the previous armor's.
+            _statControl.Refresh(model.Stats);
         }
     }
 }

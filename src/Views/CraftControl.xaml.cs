@@ -24,11 +24,9 @@ namespace OXCRulesetEditor.Views
             DataContext = model;
             Name = model.Type;
 
-            // With no terrain data, the terrain control keeps the previous craft's content.
-            if (model.BattlescapeTerrainData != null)
-            {
-                _terrainControl.Refresh(model.BattlescapeTerrainData);
-            }
+            // With no terrain data, the terrain control is cleared rather than keeping the previous
+            // craft's content.
+            _terrainControl.Refresh(model.BattlescapeTerrainData);
         }
     }
 }

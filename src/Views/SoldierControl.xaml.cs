@@ -23,17 +23,10 @@ namespace OXCRulesetEditor.Views {
             DataContext = model;
             Name = model.Type;
 
-            // A missing stat block skips its control, so that control keeps whatever it showed
-            // before.
-            if (model.MinStats != null) {
-                _minStatsControl.Refresh(model.MinStats);
-            }
-            if (model.MaxStats != null) {
-                _maxStatsControl.Refresh(model.MaxStats);
-            }
-            if (model.StatCaps != null) {
-                _statCapsControl.Refresh(model.StatCaps);
-            }
+            // A missing stat block clears its control rather than leaving what it showed before.
+            _minStatsControl.Refresh(model.MinStats);
+            _maxStatsControl.Refresh(model.MaxStats);
+            _statCapsControl.Refresh(model.StatCaps);
         }
     }
 }

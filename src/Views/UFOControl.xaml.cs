@@ -23,10 +23,9 @@ namespace OXCRulesetEditor.Views {
             DataContext = model;
             Name = model.Type;
 
-            // Without terrain data the terrain control keeps its previous contents.
-            if (model.BattlescapeTerrainData != null) {
-                _terrainControl.Refresh(model.BattlescapeTerrainData);
-            }
+            // Without terrain data the terrain control is cleared rather than keeping its previous
+            // contents.
+            _terrainControl.Refresh(model.BattlescapeTerrainData);
         }
 	}
 }

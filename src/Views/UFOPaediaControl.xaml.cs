@@ -24,14 +24,9 @@ namespace OXCRulesetEditor.Views {
             // Articles are named by Id, not Type.
             Name = model.Id;
 
-            // Each missing rectangle leaves its control showing earlier data instead of clearing
-            // it.
-            if (model.RectStats != null) {
-                _rectStatsControl.Refresh(model.RectStats);
-            }
-            if (model.RectText != null) {
-                _rectTextControl.Refresh(model.RectText);
-            }
+            // Each missing rectangle clears its control instead of leaving earlier data in it.
+            _rectStatsControl.Refresh(model.RectStats);
+            _rectTextControl.Refresh(model.RectText);
         }
 	}
 }

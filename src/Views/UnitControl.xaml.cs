@@ -23,10 +23,8 @@ namespace OXCRulesetEditor.Views {
             DataContext = model;
             Name = model.Type;
 
-            // Missing stats leave the stat control holding whatever it last showed.
-            if (model.Stats != null) {
-                _unitStatControl.Refresh(model.Stats);
-            }
+            // Missing stats clear the stat control rather than leave the previous unit's.
+            _unitStatControl.Refresh(model.Stats);
         }
 	}
 }
