@@ -68,20 +68,20 @@ namespace OXCRulesetEditor.SerializationModel
         {
             // Stays null for an empty input list, so a null-checking caller omits the section
             // entirely. A null input list throws on Count.
-            List<AlienDeploymentSM> rulesets = null;
+            List<AlienDeploymentSM> serializationModels = null;
 
             if (viewModels.Count > 0)
             {
-                rulesets = new List<AlienDeploymentSM>();
+                serializationModels = new List<AlienDeploymentSM>();
 
                 foreach (AlienDeploymentVM viewModel in viewModels)
                 {
-                    rulesets.Add(new AlienDeploymentSM(viewModel));
+                    serializationModels.Add(new AlienDeploymentSM(viewModel));
                 }
             }
 
 
-            return rulesets;
+            return serializationModels;
         }
 
         /// <summary>
@@ -91,10 +91,10 @@ namespace OXCRulesetEditor.SerializationModel
         /// <returns></returns>
         public string Serialize(string offsetX)
         {
-            string text = "";
+            string result = "";
             // The hyphen opens this deployment as a list item. With offsetX "" the line is "-
             // type: X", and the following keys sit at two spaces to line up after the "- ".
-            text += SerializeStringWithHyphen("type", Type, offsetX);
+            result += SerializeStringWithHyphen("type", Type, offsetX);
 
             // data is written straight after type. Output order follows these calls, not the order
             // the properties are declared in.
@@ -103,29 +103,29 @@ namespace OXCRulesetEditor.SerializationModel
                 // Append padding
                 string offsetX2 = offsetX + Constants.PADDING_SPACES;
                 // Append text
-                text += SerializeHeader("data", offsetX2);
+                result += SerializeHeader("data", offsetX2);
                 // Append padding
                 string offsetX3 = offsetX2 + Constants.PADDING_SPACES;
 
-                foreach (DeploymentDataSM dataStringSM in Data)
+                foreach (DeploymentDataSM deploymentDataSM in Data)
                 {
-                    text += dataStringSM.Serialize(offsetX3);
+                    result += deploymentDataSM.Serialize(offsetX3);
                 }
             }
 
-            text += SerializeStringWithSpaces("width", Width, offsetX);
-            text += SerializeStringWithSpaces("length", Length, offsetX);
-            text += SerializeStringWithSpaces("height", Height, offsetX);
-            text += SerializeStringWithSpaces("civilians", Civilians, offsetX);
+            result += SerializeStringWithSpaces("width", Width, offsetX);
+            result += SerializeStringWithSpaces("length", Length, offsetX);
+            result += SerializeStringWithSpaces("height", Height, offsetX);
+            result += SerializeStringWithSpaces("civilians", Civilians, offsetX);
 
             // A null Terrains writes nothing. Otherwise each item comes out as "    - name" under
             // "  terrains:" for offsetX "".
-            text += SerializeStringList("terrains", Terrains, Constants.PADDING_HYPHEN, offsetX);
+            result += SerializeStringList("terrains", Terrains, Constants.PADDING_HYPHEN, offsetX);
 
-            text += SerializeStringWithSpaces("shade", Shade, offsetX);
-            text += SerializeStringWithSpaces("nextStage", NextStage, offsetX);
+            result += SerializeStringWithSpaces("shade", Shade, offsetX);
+            result += SerializeStringWithSpaces("nextStage", NextStage, offsetX);
 
-            return text;
+            return result;
         }
     }
 }

@@ -49,19 +49,19 @@ namespace OXCRulesetEditor.SerializationModel
         public static List<AlienMissionSM> ConvertToSerializationModel(List<AlienMissionVM> viewModels)
         {
             // Null for an empty input, so callers omit the section. A null input throws.
-            List<AlienMissionSM> rulesets = null;
+            List<AlienMissionSM> serializationModels = null;
 
             if (viewModels.Count > 0)
             {
-                rulesets = new List<AlienMissionSM>();
+                serializationModels = new List<AlienMissionSM>();
 
                 foreach (AlienMissionVM viewModel in viewModels)
                 {
-                    rulesets.Add(new AlienMissionSM(viewModel));
+                    serializationModels.Add(new AlienMissionSM(viewModel));
                 }
             }
 
-            return rulesets;
+            return serializationModels;
         }
 
         /// <summary>
@@ -71,14 +71,14 @@ namespace OXCRulesetEditor.SerializationModel
         /// <returns></returns>
         public string Serialize(string offsetX)
         {
-            string text = "";
+            string result = "";
 
-            text += SerializeStringWithHyphen("type", Type, offsetX);
-            text += SerializeStringWithSpaces("points", Points, offsetX);
+            result += SerializeStringWithHyphen("type", Type, offsetX);
+            result += SerializeStringWithSpaces("points", Points, offsetX);
             
             // Race weights use two-space padding for their child lines instead of the hyphen used
             // by plain lists.
-            text += SerializeRaceWeightsList("raceWeights", Constants.PADDING_SPACES, RaceWeights, Constants.PADDING_SPACES, offsetX);
+            result += SerializeRaceWeightsList("raceWeights", Constants.PADDING_SPACES, RaceWeights, Constants.PADDING_SPACES, offsetX);
 
             // Waves is null when the mission has none, and then both the header and the entries
             // are left out.
@@ -87,17 +87,17 @@ namespace OXCRulesetEditor.SerializationModel
                 // Append padding
                 string offsetX2 = offsetX + Constants.PADDING_SPACES;
                 // Append text
-                text += SerializeHeader("waves", offsetX2);
+                result += SerializeHeader("waves", offsetX2);
                 // Append padding
                 string offsetX3 = offsetX2 + Constants.PADDING_SPACES;
 
                 foreach (WaveSM waveSM in Waves)
                 {
-                    text += waveSM.Serialize(offsetX3);
+                    result += waveSM.Serialize(offsetX3);
                 }
             }
 
-            return text;
+            return result;
         }
 
         /// <summary>
@@ -107,30 +107,29 @@ namespace OXCRulesetEditor.SerializationModel
         /// </summary>
         private string SerializeRaceWeightsList(string header, string nestedListTagWithPadding, List<string> inputs, string padding, string offsetX)
         {
-            string text = "";
+            string result = "";
 
             if (inputs != null)
             {
                 // Append padding
                 string offsetX2 = offsetX + Constants.PADDING_SPACES;
 
-                text += SerializeHeader(header, offsetX2);
+                result += SerializeHeader(header, offsetX2);
 
                 string offsetX3 = offsetX2 + Constants.PADDING_SPACES;
                 string offsetX4 = offsetX3 + Constants.PADDING_SPACES;
 
-                foreach (string text2 in inputs)
+                foreach (string input in inputs)
                 {
                     // Only these five exact strings count as keys. Any other value, including
                     // another number followed by a colon, is written as a child line.
-                    if (text2 == "0:" || text2 == "1:" || text2 == "3:" || text2 == "5:" || text2 == "7:")
+                    if (input == "0:" || input == "1:" || input == "3:" || input == "5:" || input == "7:")
                     {
-                        text += offsetX3 + text2 + System.Environment.NewLine;
+                        result += offsetX3 + input + System.Environment.NewLine;
                     }
                     else
                     {
-                        string text3 = padding + text2;
-                        text += offsetX4 + text3 + System.Environment.NewLine;
+                        result += offsetX4 + padding + input + System.Environment.NewLine;
                     }
                 }
             }
@@ -138,11 +137,11 @@ namespace OXCRulesetEditor.SerializationModel
             {
                 // A null list is still written, as an empty map "  raceWeights: {}" for offsetX
                 // "", rather than left out.
-                text += SerializeStringWithSpaces(header, "{}", offsetX);
+                result += SerializeStringWithSpaces(header, "{}", offsetX);
 
             }      
 
-            return text;
+            return result;
         }
     }
 }

@@ -44,20 +44,20 @@ namespace OXCRulesetEditor.SerializationModel
         public static List<AlienRaceSM> ConvertToSerializationModel( List<AlienRaceVM> viewModels)
         {
             // Null for an empty input, so callers omit the section. A null input throws.
-            List<AlienRaceSM> rulesets = null;
+            List<AlienRaceSM> serializationModels = null;
 
             if (viewModels.Count > 0)
             {
-                rulesets = new List<AlienRaceSM>();
+                serializationModels = new List<AlienRaceSM>();
 
                 foreach (AlienRaceVM viewModel in viewModels)
                 {
-                    rulesets.Add(new AlienRaceSM(viewModel));
+                    serializationModels.Add(new AlienRaceSM(viewModel));
                 }
             }
             
 
-            return rulesets;
+            return serializationModels;
         }
 
         /// <summary>
@@ -67,16 +67,16 @@ namespace OXCRulesetEditor.SerializationModel
         /// <returns></returns>
         public string Serialize(string offsetX)
         {
-            string text = "";
+            string result = "";
 
             // id opens the list item. With offsetX "" it reads "- id: X".
-            text += SerializeStringWithHyphen("id", Id, offsetX);
+            result += SerializeStringWithHyphen("id", Id, offsetX);
             // members is written before retaliation. An empty view-model list has already become
             // null here, so the whole members block is left out.
-            text += SerializeStringList("members", Members, Constants.PADDING_HYPHEN, offsetX);
-            text += SerializeStringWithSpaces("retaliation", Retaliation, offsetX);
+            result += SerializeStringList("members", Members, Constants.PADDING_HYPHEN, offsetX);
+            result += SerializeStringWithSpaces("retaliation", Retaliation, offsetX);
 
-            return text;
+            return result;
         }
     }
 }

@@ -101,20 +101,20 @@ namespace OXCRulesetEditor.SerializationModel
         public static List<ArmorSM> ConvertToSerializationModel(List<ArmorVM> viewModels)
         {
             // Null for an empty input, so callers omit the section. A null input throws.
-            List<ArmorSM> rulesets = null;
+            List<ArmorSM> serializationModels = null;
 
             if (viewModels.Count > 0)
             {
-                rulesets = new List<ArmorSM>();
+                serializationModels = new List<ArmorSM>();
 
                 foreach (ArmorVM viewModel in viewModels)
                 {
-                    rulesets.Add(new ArmorSM(viewModel));
+                    serializationModels.Add(new ArmorSM(viewModel));
                 }
             }
 
 
-            return rulesets;
+            return serializationModels;
         }
 
         /// <summary>
@@ -124,48 +124,48 @@ namespace OXCRulesetEditor.SerializationModel
         /// <returns></returns>
         public string Serialize(string offsetX)
         {
-            string text = "";
+            string result = "";
             // Line order follows these calls. Empty values are skipped one line at a time.
-            text += SerializeStringWithHyphen("type", Type, offsetX);
-            text += SerializeStringWithSpaces("spriteSheet", SpriteSheet, offsetX);
-            text += SerializeStringWithSpaces("spriteInv", SpriteInv, offsetX);
+            result += SerializeStringWithHyphen("type", Type, offsetX);
+            result += SerializeStringWithSpaces("spriteSheet", SpriteSheet, offsetX);
+            result += SerializeStringWithSpaces("spriteInv", SpriteInv, offsetX);
 
             // A null list writes nothing. Otherwise the items are hyphen lines two levels in, for
             // example "    - item" for offsetX "".
-            text += SerializeStringList("corpseBattle", CorpseBattle, Constants.PADDING_HYPHEN, offsetX);
+            result += SerializeStringList("corpseBattle", CorpseBattle, Constants.PADDING_HYPHEN, offsetX);
 
-            text += SerializeStringWithSpaces("corpseGeo", CorpseGeo, offsetX);
-            text += SerializeStringWithSpaces("storeItem", StoreItem, offsetX);
+            result += SerializeStringWithSpaces("corpseGeo", CorpseGeo, offsetX);
+            result += SerializeStringWithSpaces("storeItem", StoreItem, offsetX);
 
-            text += SerializeStringWithSpaces("weight", Weight, offsetX);
+            result += SerializeStringWithSpaces("weight", Weight, offsetX);
             if (Stats != null)
             {
                 // Append padding
                 string offsetX2 = Constants.PADDING_SPACES + offsetX;
                 // Append text
-                text += SerializeHeader("stats", offsetX2);
+                result += SerializeHeader("stats", offsetX2);
                 // Serialize stats
-                text += Stats.Serialize(offsetX2);
+                result += Stats.Serialize(offsetX2);
             }
-            text += SerializeStringWithSpaces("frontArmor", FrontArmor, offsetX);
-            text += SerializeStringWithSpaces("sideArmor", SideArmor, offsetX);
-            text += SerializeStringWithSpaces("rearArmor", RearArmor, offsetX);
-            text += SerializeStringWithSpaces("underArmor", UnderArmor, offsetX);
+            result += SerializeStringWithSpaces("frontArmor", FrontArmor, offsetX);
+            result += SerializeStringWithSpaces("sideArmor", SideArmor, offsetX);
+            result += SerializeStringWithSpaces("rearArmor", RearArmor, offsetX);
+            result += SerializeStringWithSpaces("underArmor", UnderArmor, offsetX);
 
-            text += SerializeStringWithSpaces("drawingRoutine", DrawingRoutine, offsetX);
-            text += SerializeStringWithSpaces("movementType", MovementType, offsetX);
-            text += SerializeStringWithSpaces("constantAnimation", ConstantAnimation, offsetX);
+            result += SerializeStringWithSpaces("drawingRoutine", DrawingRoutine, offsetX);
+            result += SerializeStringWithSpaces("movementType", MovementType, offsetX);
+            result += SerializeStringWithSpaces("constantAnimation", ConstantAnimation, offsetX);
 
             // Same layout as corpseBattle. An empty view-model list has already become null, so
             // nothing is written.
-            text += SerializeStringList("damageModifier", DamageModifier, Constants.PADDING_HYPHEN, offsetX);
+            result += SerializeStringList("damageModifier", DamageModifier, Constants.PADDING_HYPHEN, offsetX);
 
-            text += SerializeStringWithSpaces("size", Size, offsetX);
-            text += SerializeStringWithSpaces("loftempsSet", LOFTempsSet, offsetX);
+            result += SerializeStringWithSpaces("size", Size, offsetX);
+            result += SerializeStringWithSpaces("loftempsSet", LOFTempsSet, offsetX);
 
-            text += SerializeStringWithSpaces("deathFrames", DeathFrames, offsetX);
+            result += SerializeStringWithSpaces("deathFrames", DeathFrames, offsetX);
 
-            return text;
+            return result;
         }
     }
 }

@@ -117,20 +117,20 @@ namespace OXCRulesetEditor.SerializationModel
         public static List<BaseFacilitySM> ConvertToSerializationModel(List<BaseFacilityVM> viewModels)
         {
             // Null for an empty input, so callers omit the section. A null input throws.
-            List<BaseFacilitySM> rulesets = null;
+            List<BaseFacilitySM> serializationModels = null;
 
             if (viewModels.Count > 0)
             {
-                rulesets = new List<BaseFacilitySM>();
+                serializationModels = new List<BaseFacilitySM>();
 
                 foreach (BaseFacilityVM viewModel in viewModels)
                 {
-                    rulesets.Add(new BaseFacilitySM(viewModel));
+                    serializationModels.Add(new BaseFacilitySM(viewModel));
                 }
             }
 
 
-            return rulesets;
+            return serializationModels;
         }
 
         /// <summary>
@@ -140,42 +140,42 @@ namespace OXCRulesetEditor.SerializationModel
         /// <returns></returns>
         public string Serialize(string offsetX)
         {
-            string text = "";
+            string result = "";
             // type opens the list item. With offsetX "" it reads "- type: X".
-            text += SerializeStringWithHyphen("type", Type, offsetX);
+            result += SerializeStringWithHyphen("type", Type, offsetX);
 
             // Written directly after type, as "    - name" items for offsetX "". It is skipped
             // when null.
-            text += SerializeStringList("requires", Requires, Constants.PADDING_HYPHEN, offsetX);
+            result += SerializeStringList("requires", Requires, Constants.PADDING_HYPHEN, offsetX);
             // grav, mind and hyper are written before the sprite keys. The output order is set
             // only by this call sequence.
-            text += SerializeStringWithSpaces("grav", Grav, offsetX);
-            text += SerializeStringWithSpaces("mind", Mind, offsetX);
-            text += SerializeStringWithSpaces("hyper", Hyper, offsetX);
-            text += SerializeStringWithSpaces("spriteShape", SpriteShape, offsetX);
-            text += SerializeStringWithSpaces("spriteFacility", SpriteFacility, offsetX);
-            text += SerializeStringWithSpaces("lift", Lift, offsetX);
-            text += SerializeStringWithSpaces("size", Size, offsetX);
+            result += SerializeStringWithSpaces("grav", Grav, offsetX);
+            result += SerializeStringWithSpaces("mind", Mind, offsetX);
+            result += SerializeStringWithSpaces("hyper", Hyper, offsetX);
+            result += SerializeStringWithSpaces("spriteShape", SpriteShape, offsetX);
+            result += SerializeStringWithSpaces("spriteFacility", SpriteFacility, offsetX);
+            result += SerializeStringWithSpaces("lift", Lift, offsetX);
+            result += SerializeStringWithSpaces("size", Size, offsetX);
             // An empty or null value produces no line, so that key is left out of the entry.
-            text += SerializeStringWithSpaces("buildCost", BuildCost, offsetX);
-            text += SerializeStringWithSpaces("buildTime", BuildTime, offsetX);
-            text += SerializeStringWithSpaces("monthlyCost", MonthlyCost, offsetX);
-            text += SerializeStringWithSpaces("storage", Storage, offsetX);
-            text += SerializeStringWithSpaces("personnel", Personnel, offsetX);
-            text += SerializeStringWithSpaces("aliens", Aliens, offsetX);
-            text += SerializeStringWithSpaces("crafts", Crafts, offsetX);
-            text += SerializeStringWithSpaces("labs", Labs, offsetX);
-            text += SerializeStringWithSpaces("workshops", Workshops, offsetX);
-            text += SerializeStringWithSpaces("psiLabs", PsiLabs, offsetX);
-            text += SerializeStringWithSpaces("radarRange", RadarRange, offsetX);
-            text += SerializeStringWithSpaces("radarChance", RadarChance, offsetX);
-            text += SerializeStringWithSpaces("defense", Defense, offsetX);
-            text += SerializeStringWithSpaces("hitRatio", HitRatio, offsetX);
-            text += SerializeStringWithSpaces("fireSound", FireSound, offsetX);
-            text += SerializeStringWithSpaces("hitSound", HitSound, offsetX);
-            text += SerializeStringWithSpaces("mapName", MapName, offsetX);
+            result += SerializeStringWithSpaces("buildCost", BuildCost, offsetX);
+            result += SerializeStringWithSpaces("buildTime", BuildTime, offsetX);
+            result += SerializeStringWithSpaces("monthlyCost", MonthlyCost, offsetX);
+            result += SerializeStringWithSpaces("storage", Storage, offsetX);
+            result += SerializeStringWithSpaces("personnel", Personnel, offsetX);
+            result += SerializeStringWithSpaces("aliens", Aliens, offsetX);
+            result += SerializeStringWithSpaces("crafts", Crafts, offsetX);
+            result += SerializeStringWithSpaces("labs", Labs, offsetX);
+            result += SerializeStringWithSpaces("workshops", Workshops, offsetX);
+            result += SerializeStringWithSpaces("psiLabs", PsiLabs, offsetX);
+            result += SerializeStringWithSpaces("radarRange", RadarRange, offsetX);
+            result += SerializeStringWithSpaces("radarChance", RadarChance, offsetX);
+            result += SerializeStringWithSpaces("defense", Defense, offsetX);
+            result += SerializeStringWithSpaces("hitRatio", HitRatio, offsetX);
+            result += SerializeStringWithSpaces("fireSound", FireSound, offsetX);
+            result += SerializeStringWithSpaces("hitSound", HitSound, offsetX);
+            result += SerializeStringWithSpaces("mapName", MapName, offsetX);
 
-            return text;
+            return result;
 
         }
     }

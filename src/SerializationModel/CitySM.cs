@@ -43,20 +43,20 @@ namespace OXCRulesetEditor.SerializationModel
         public static List<CitySM> ConvertToSerializationModel(List<CityVM> viewModels)
         {
             // Null for an empty input, so callers omit the section. A null input throws.
-            List<CitySM> rulesets = null;
+            List<CitySM> serializationModels = null;
 
             if (viewModels.Count > 0)
             {
-                rulesets = new List<CitySM>();
+                serializationModels = new List<CitySM>();
 
                 foreach (CityVM viewModel in viewModels)
                 {
-                    rulesets.Add(new CitySM(viewModel));
+                    serializationModels.Add(new CitySM(viewModel));
                 }
             }
 
 
-            return rulesets;
+            return serializationModels;
         }
 
 
@@ -67,15 +67,15 @@ namespace OXCRulesetEditor.SerializationModel
         /// <returns></returns>
         public string Serialize(string offsetX)
         {
-            string text = "";
+            string result = "";
 
             // With offsetX "  " this gives "  - name: X", "    lon: ...", "    lat: ...". Each
             // empty value drops only its own line.
-            text += SerializeStringWithHyphen("name", Name, offsetX);
-            text += SerializeStringWithSpaces("lon", Lon, offsetX);
-            text += SerializeStringWithSpaces("lat", Lat, offsetX);
+            result += SerializeStringWithHyphen("name", Name, offsetX);
+            result += SerializeStringWithSpaces("lon", Lon, offsetX);
+            result += SerializeStringWithSpaces("lat", Lat, offsetX);
 
-            return text;
+            return result;
         }
     }
 }

@@ -68,17 +68,17 @@ namespace OXCRulesetEditor.SerializationModel
 
         public string Serialize(string offsetX)
         {
-            string s = "";
+            string result = "";
             // The type must stay first because it is the only key written with the hyphen variant.
             // The other keys follow at the same offset.
-            s += SerializeStringWithHyphen("type", Type, offsetX);
-            s += SerializeStringWithSpaces("fundingBase", FundingBase, offsetX);
-            s += SerializeStringWithSpaces("fundingCap", FundingCap, offsetX);
-            s += SerializeStringWithSpaces("labelLon", LabelLon, offsetX);
-            s += SerializeStringWithSpaces("labelLat", LabelLat, offsetX);
-            s += SerializeStringList("areas", Areas, Constants.PADDING_HYPHEN, offsetX);
+            result += SerializeStringWithHyphen("type", Type, offsetX);
+            result += SerializeStringWithSpaces("fundingBase", FundingBase, offsetX);
+            result += SerializeStringWithSpaces("fundingCap", FundingCap, offsetX);
+            result += SerializeStringWithSpaces("labelLon", LabelLon, offsetX);
+            result += SerializeStringWithSpaces("labelLat", LabelLat, offsetX);
+            result += SerializeStringList("areas", Areas, Constants.PADDING_HYPHEN, offsetX);
 
-            return s;
+            return result;
         }
 
         #endregion

@@ -148,29 +148,29 @@ namespace OXCRulesetEditor.SerializationModel
 
         public string Serialize(string offsetX)
         {
-            string s = "";
+            string result = "";
             // The type must stay first because it is the only key written with the hyphen variant.
-            s += SerializeStringWithHyphen("type", Type, offsetX);
-            s += SerializeStringList("requires", Requires, Constants.PADDING_HYPHEN, offsetX);
-            s += SerializeStringWithSpaces("sprite", Sprite, offsetX);
-            s += SerializeStringWithSpaces("fuelMax", FuelMax, offsetX);
-            s += SerializeStringWithSpaces("damageMax", DamageMax, offsetX);
-            s += SerializeStringWithSpaces("speedMax", SpeedMax, offsetX);
-            s += SerializeStringWithSpaces("accel", Accel, offsetX);
-            s += SerializeStringWithSpaces("weapons", Weapons, offsetX);
-            s += SerializeStringWithSpaces("soldiers", Soldiers, offsetX);
-            s += SerializeStringWithSpaces("maxItems", MaxItems, offsetX);
-            s += SerializeStringWithSpaces("vehicles", Vehicles, offsetX);
-            s += SerializeStringWithSpaces("costBuy", CostBuy, offsetX);
-            s += SerializeStringWithSpaces("costRent", CostRent, offsetX);
-            s += SerializeStringWithSpaces("costSell", CostSell, offsetX);
-            s += SerializeStringWithSpaces("refuelItem", RefuelItem, offsetX);
-            s += SerializeStringWithSpaces("repairRate", RepairRate, offsetX);
-            s += SerializeStringWithSpaces("refuelRate", RefuelRate, offsetX);
-            s += SerializeStringWithSpaces("radarRange", RadarRange, offsetX);
-            s += SerializeStringWithSpaces("transferTime", TransferTime, offsetX);
-            s += SerializeStringWithSpaces("score", Score, offsetX);
-            s += SerializeStringWithSpaces("spacecraft", Spacecraft, offsetX);
+            result += SerializeStringWithHyphen("type", Type, offsetX);
+            result += SerializeStringList("requires", Requires, Constants.PADDING_HYPHEN, offsetX);
+            result += SerializeStringWithSpaces("sprite", Sprite, offsetX);
+            result += SerializeStringWithSpaces("fuelMax", FuelMax, offsetX);
+            result += SerializeStringWithSpaces("damageMax", DamageMax, offsetX);
+            result += SerializeStringWithSpaces("speedMax", SpeedMax, offsetX);
+            result += SerializeStringWithSpaces("accel", Accel, offsetX);
+            result += SerializeStringWithSpaces("weapons", Weapons, offsetX);
+            result += SerializeStringWithSpaces("soldiers", Soldiers, offsetX);
+            result += SerializeStringWithSpaces("maxItems", MaxItems, offsetX);
+            result += SerializeStringWithSpaces("vehicles", Vehicles, offsetX);
+            result += SerializeStringWithSpaces("costBuy", CostBuy, offsetX);
+            result += SerializeStringWithSpaces("costRent", CostRent, offsetX);
+            result += SerializeStringWithSpaces("costSell", CostSell, offsetX);
+            result += SerializeStringWithSpaces("refuelItem", RefuelItem, offsetX);
+            result += SerializeStringWithSpaces("repairRate", RepairRate, offsetX);
+            result += SerializeStringWithSpaces("refuelRate", RefuelRate, offsetX);
+            result += SerializeStringWithSpaces("radarRange", RadarRange, offsetX);
+            result += SerializeStringWithSpaces("transferTime", TransferTime, offsetX);
+            result += SerializeStringWithSpaces("score", Score, offsetX);
+            result += SerializeStringWithSpaces("spacecraft", Spacecraft, offsetX);
 
             // A null Terrain means the constructor found no terrain field set, so neither the
             // header nor its body is written.
@@ -178,16 +178,16 @@ namespace OXCRulesetEditor.SerializationModel
             {
                 // The terrain header and its fields sit one padding deeper than the craft's own
                 // keys: offsetX with one more PADDING_SPACES in front.
-                string offset2X = Constants.PADDING_SPACES + offsetX;
-                s += SerializeHeader("battlescapeTerrainData", offset2X);
-                s += Terrain.Serialize(offset2X);
+                string terrainOffsetX = Constants.PADDING_SPACES + offsetX;
+                result += SerializeHeader("battlescapeTerrainData", terrainOffsetX);
+                result += Terrain.Serialize(terrainOffsetX);
             }
 
             // Written after the terrain block, at the craft's own offset rather than the deeper
             // terrain offset.
-            s += SerializeStringList("deployment", Deployments, Constants.PADDING_HYPHEN, offsetX);
+            result += SerializeStringList("deployment", Deployments, Constants.PADDING_HYPHEN, offsetX);
 
-            return s;
+            return result;
         }
 
         #endregion

@@ -108,26 +108,26 @@ namespace OXCRulesetEditor.SerializationModel
 
         public string Serialize(string offsetX)
         {
-            string s = "";
+            string result = "";
             // The type must stay first because it is the only key written with the hyphen variant.
             // The order of the remaining lines is the order of the keys in the file.
-            s += SerializeStringWithHyphen("type", Type, offsetX);
-            s += SerializeStringWithSpaces("sprite", Sprite, offsetX);
-            s += SerializeStringWithSpaces("sound", Sound, offsetX);
-            s += SerializeStringWithSpaces("damage", Damage, offsetX);
-            s += SerializeStringWithSpaces("range", Range, offsetX);
-            s += SerializeStringWithSpaces("accuracy", Accuracy, offsetX);
-            s += SerializeStringWithSpaces("reloadCautious", ReloadCautious, offsetX);
-            s += SerializeStringWithSpaces("reloadStandard", ReloadStandard, offsetX);
-            s += SerializeStringWithSpaces("reloadAggressive", ReloadAggressive, offsetX);
-            s += SerializeStringWithSpaces("ammoMax", AmmoMax, offsetX);
-            s += SerializeStringWithSpaces("rearmRate", RearmRate, offsetX);
-            s += SerializeStringWithSpaces("launcher", Launcher, offsetX);
-            s += SerializeStringWithSpaces("clip", Clip, offsetX);
-            s += SerializeStringWithSpaces("projectileType", ProjectileType, offsetX);
-            s += SerializeStringWithSpaces("projectileSpeed", ProjectileSpeed, offsetX);
+            result += SerializeStringWithHyphen("type", Type, offsetX);
+            result += SerializeStringWithSpaces("sprite", Sprite, offsetX);
+            result += SerializeStringWithSpaces("sound", Sound, offsetX);
+            result += SerializeStringWithSpaces("damage", Damage, offsetX);
+            result += SerializeStringWithSpaces("range", Range, offsetX);
+            result += SerializeStringWithSpaces("accuracy", Accuracy, offsetX);
+            result += SerializeStringWithSpaces("reloadCautious", ReloadCautious, offsetX);
+            result += SerializeStringWithSpaces("reloadStandard", ReloadStandard, offsetX);
+            result += SerializeStringWithSpaces("reloadAggressive", ReloadAggressive, offsetX);
+            result += SerializeStringWithSpaces("ammoMax", AmmoMax, offsetX);
+            result += SerializeStringWithSpaces("rearmRate", RearmRate, offsetX);
+            result += SerializeStringWithSpaces("launcher", Launcher, offsetX);
+            result += SerializeStringWithSpaces("clip", Clip, offsetX);
+            result += SerializeStringWithSpaces("projectileType", ProjectileType, offsetX);
+            result += SerializeStringWithSpaces("projectileSpeed", ProjectileSpeed, offsetX);
 
-            return s;
+            return result;
         }
 
         #endregion

@@ -54,20 +54,20 @@ namespace OXCRulesetEditor.SerializationModel
         {
             // Null for an empty input, so the parent writes "data:" only when there are entries. A
             // null input throws.
-            List<DeploymentDataSM> rulesets = null;
+            List<DeploymentDataSM> serializationModels = null;
 
             if (viewModels.Count > 0)
             {
-                rulesets = new List<DeploymentDataSM>();
+                serializationModels = new List<DeploymentDataSM>();
 
                 foreach (DeploymentDataVM viewModel in viewModels)
                 {
-                    rulesets.Add(new DeploymentDataSM(viewModel));
+                    serializationModels.Add(new DeploymentDataSM(viewModel));
                 }
             }
 
 
-            return rulesets;
+            return serializationModels;
         }
 
         /// <summary>
@@ -77,21 +77,21 @@ namespace OXCRulesetEditor.SerializationModel
         /// <returns></returns>
         public string Serialize(string offsetX)
         {
-            string text = "";
+            string result = "";
 
             // Opens the list item. The later keys get two extra spaces so they line up after the
             // "- ".
-            text += SerializeStringWithHyphen("alienRank", AlienRank, offsetX);
-            text += SerializeStringWithSpaces("lowQty", LowQty, offsetX);
-            text += SerializeStringWithSpaces("highQty", HighQty, offsetX);
-            text += SerializeStringWithSpaces("dQty", DesiredQty, offsetX);
-            text += SerializeStringWithSpaces("percentageOutsideUfo", PercentageOutsideUfo, offsetX);
+            result += SerializeStringWithHyphen("alienRank", AlienRank, offsetX);
+            result += SerializeStringWithSpaces("lowQty", LowQty, offsetX);
+            result += SerializeStringWithSpaces("highQty", HighQty, offsetX);
+            result += SerializeStringWithSpaces("dQty", DesiredQty, offsetX);
+            result += SerializeStringWithSpaces("percentageOutsideUfo", PercentageOutsideUfo, offsetX);
             // An empty string in ItemSets starts a new inner list as a bare "-". Other strings
             // become "- value" one level deeper, and "[]" is kept as is. With offsetX of four
             // spaces: "      itemSets:", "        -", "          - item".
-            text += SerializeNestedStringList("itemSets", Constants.PADDING_HYPHEN, ItemSets, Constants.PADDING_HYPHEN, offsetX);
+            result += SerializeNestedStringList("itemSets", Constants.PADDING_HYPHEN, ItemSets, Constants.PADDING_HYPHEN, offsetX);
 
-            return text;
+            return result;
         }
     }
 }

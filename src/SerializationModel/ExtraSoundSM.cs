@@ -51,13 +51,13 @@ namespace OXCRulesetEditor.SerializationModel
 
         public string Serialize(string offsetX)
         {
-            string s = "";
-            s += SerializeStringWithHyphen("type", Type, offsetX);
+            string result = "";
+            result += SerializeStringWithHyphen("type", Type, offsetX);
             // The files list is passed the spaces padding, not the hyphen padding that country
             // areas use.
-            s += SerializeStringList("files", Files, Constants.PADDING_SPACES, offsetX);
+            result += SerializeStringList("files", Files, Constants.PADDING_SPACES, offsetX);
 
-            return s;
+            return result;
         }
 
         #endregion

@@ -71,18 +71,18 @@ namespace OXCRulesetEditor.SerializationModel
 
         public string Serialize(string offsetX)
         {
-            string s = "";
+            string result = "";
             // The type must stay first because it alone is written with the hyphen variant.
-            s += SerializeStringWithHyphen("type", Type, offsetX);
-            s += SerializeStringWithSpaces("width", Width, offsetX);
-            s += SerializeStringWithSpaces("height", Height, offsetX);
-            s += SerializeStringWithSpaces("singleImage", SingleImage, offsetX);
-            s += SerializeStringWithSpaces("subX", SubX, offsetX);
-            s += SerializeStringWithSpaces("subY", SubY, offsetX);
+            result += SerializeStringWithHyphen("type", Type, offsetX);
+            result += SerializeStringWithSpaces("width", Width, offsetX);
+            result += SerializeStringWithSpaces("height", Height, offsetX);
+            result += SerializeStringWithSpaces("singleImage", SingleImage, offsetX);
+            result += SerializeStringWithSpaces("subX", SubX, offsetX);
+            result += SerializeStringWithSpaces("subY", SubY, offsetX);
             // Files takes the spaces padding, as in extra sounds and strings, and is written last.
-            s += SerializeStringList("files", Files, Constants.PADDING_SPACES, offsetX);
+            result += SerializeStringList("files", Files, Constants.PADDING_SPACES, offsetX);
 
-            return s;
+            return result;
         }
 
         #endregion

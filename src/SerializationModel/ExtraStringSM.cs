@@ -50,13 +50,13 @@ namespace OXCRulesetEditor.SerializationModel
 
         public string Serialize(string offsetX)
         {
-            string s = "";
-            s += SerializeStringWithHyphen("type", Type, offsetX);
+            string result = "";
+            result += SerializeStringWithHyphen("type", Type, offsetX);
             // The type line opens the entry with the hyphen variant. The strings list follows with
             // the spaces padding.
-            s += SerializeStringList("strings", Strings, Constants.PADDING_SPACES, offsetX);
+            result += SerializeStringList("strings", Strings, Constants.PADDING_SPACES, offsetX);
 
-            return s;
+            return result;
         }
 
         #endregion

@@ -33,13 +33,13 @@ namespace OXCRulesetEditor.SerializationModel
 
         public string Serialize(string offsetX)
         {
-            string s = "";
+            string result = "";
             // No hyphen variant is used here because the globe is not one item of a list, so data
             // opens the block with the spaces variant.
-            s += SerializeStringWithSpaces("data", Data, offsetX);
-            s += SerializeStringList("polylines", Polylines, Constants.PADDING_HYPHEN, offsetX);
+            result += SerializeStringWithSpaces("data", Data, offsetX);
+            result += SerializeStringList("polylines", Polylines, Constants.PADDING_HYPHEN, offsetX);
 
-            return s;
+            return result;
         }
 
         #endregion

@@ -68,16 +68,16 @@ namespace OXCRulesetEditor.SerializationModel
 
         public string Serialize(string offsetX)
         {
-            string s = "";
+            string result = "";
             // The id must stay first because it is the only key written with the hyphen variant.
-            s += SerializeStringWithHyphen("id", Id, offsetX);
-            s += SerializeStringWithSpaces("pos", Pos, offsetX);
-            s += SerializeStringWithSpaces("size", Size, offsetX);
-            s += SerializeStringWithSpaces("color", Color, offsetX);
-            s += SerializeStringWithSpaces("color2", Color2, offsetX);
-            s += SerializeStringWithSpaces("border", Border, offsetX);
+            result += SerializeStringWithHyphen("id", Id, offsetX);
+            result += SerializeStringWithSpaces("pos", Pos, offsetX);
+            result += SerializeStringWithSpaces("size", Size, offsetX);
+            result += SerializeStringWithSpaces("color", Color, offsetX);
+            result += SerializeStringWithSpaces("color2", Color2, offsetX);
+            result += SerializeStringWithSpaces("border", Border, offsetX);
 
-            return s;
+            return result;
         }
 
         #endregion
@@ -127,8 +127,8 @@ namespace OXCRulesetEditor.SerializationModel
 
         public string Serialize(string offsetX)
         {
-            string s = "";
-            s += SerializeStringWithHyphen("type", Type, offsetX);
+            string result = "";
+            result += SerializeStringWithHyphen("type", Type, offsetX);
 
             // A null Elements means the interface had no elements, so the header is left out too
             // and no empty "elements" key is written.
@@ -136,17 +136,17 @@ namespace OXCRulesetEditor.SerializationModel
             {
                 // The header sits one padding deeper than offsetX, and each element one padding
                 // deeper again, so the elements nest under the header.
-                string offset2X = offsetX + Constants.PADDING_SPACES;
-                string offset3X = offset2X + Constants.PADDING_SPACES;
+                string offsetX2 = offsetX + Constants.PADDING_SPACES;
+                string offsetX3 = offsetX2 + Constants.PADDING_SPACES;
 
-                s += SerializeHeader("elements", offset2X);
+                result += SerializeHeader("elements", offsetX2);
                 foreach (var item in Elements)
                 {
-                    s += item.Serialize(offset3X);
+                    result += item.Serialize(offsetX3);
                 }
             }
 
-            return s;
+            return result;
         }
 
         #endregion

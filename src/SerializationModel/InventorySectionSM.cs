@@ -67,18 +67,18 @@ namespace OXCRulesetEditor.SerializationModel
 
         public string Serialize(string offsetX)
         {
-            string s = "";
+            string result = "";
             // The id must stay first because it is the only key written with the hyphen variant.
-            s += SerializeStringWithHyphen("id", Id, offsetX);
-            s += SerializeStringWithSpaces("x", CoordX, offsetX);
-            s += SerializeStringWithSpaces("y", CoordY, offsetX);
-            s += SerializeStringWithSpaces("type", Type, offsetX);
+            result += SerializeStringWithHyphen("id", Id, offsetX);
+            result += SerializeStringWithSpaces("x", CoordX, offsetX);
+            result += SerializeStringWithSpaces("y", CoordY, offsetX);
+            result += SerializeStringWithSpaces("type", Type, offsetX);
             // Slots takes the hyphen padding and costs the spaces padding, so the two lists are
             // not laid out alike.
-            s += SerializeStringList("slots", Slots, Constants.PADDING_HYPHEN, offsetX);
-            s += SerializeStringList("costs", Costs, Constants.PADDING_SPACES, offsetX);
+            result += SerializeStringList("slots", Slots, Constants.PADDING_HYPHEN, offsetX);
+            result += SerializeStringList("costs", Costs, Constants.PADDING_SPACES, offsetX);
 
-            return s;
+            return result;
         }
 
 #endregion

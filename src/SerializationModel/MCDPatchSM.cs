@@ -53,13 +53,13 @@ namespace OXCRulesetEditor.SerializationModel
                 // The data header sits one PADDING_SPACES step past offsetX and the entries one
                 // step further. With offsetX empty, the header is one step in and each tile entry
                 // two steps in.
-                string offsetJ = offsetX + Constants.PADDING_SPACES;
-                result += SerializeHeader("data", offsetJ);
-                string offsetK = offsetJ + Constants.PADDING_SPACES;
+                string offsetX2 = offsetX + Constants.PADDING_SPACES;
+                result += SerializeHeader("data", offsetX2);
+                string offsetX3 = offsetX2 + Constants.PADDING_SPACES;
 
                 foreach (MCDDataSM mcdData in MCDData)
                 {
-                    result += mcdData.Serialize(offsetK);
+                    result += mcdData.Serialize(offsetX3);
                 }
             }
             return result;

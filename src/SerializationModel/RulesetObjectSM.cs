@@ -58,15 +58,15 @@ namespace OXCRulesetEditor.SerializationModel
         protected string SerializeStringNoPadding(string key, string value)
         {
             // Same skip rule as the builders below, but with no indentation at all.
-            string text = "";
+            string result = "";
 
             if (!string.IsNullOrEmpty(value))
             {
                 // Append tag, value, yaml syntax and line ending
-                text = key + ": " + value + Environment.NewLine;
+                result = key + ": " + value + Environment.NewLine;
             }
 
-            return text;
+            return result;
         }
 
         /// <summary>
@@ -78,17 +78,17 @@ namespace OXCRulesetEditor.SerializationModel
         /// <returns></returns>
         protected string SerializeStringWithSpaces(string key, string value, string offsetX)
         {
-            string text = "";
+            string result = "";
 
             // A null or empty value drops the whole line, key included. With offsetX "" the line
             // is "  key: value".
             if (!string.IsNullOrEmpty(value))
             {
                 // Append headline padding, tag, value, yaml syntax and line ending
-                text = offsetX + Constants.PADDING_SPACES + key + ": " + value + Environment.NewLine;
+                result = offsetX + Constants.PADDING_SPACES + key + ": " + value + Environment.NewLine;
             }
 
-            return text;
+            return result;
         }
 
         /// <summary>
@@ -100,17 +100,17 @@ namespace OXCRulesetEditor.SerializationModel
         /// <returns></returns>
         protected string SerializeStringWithHyphen(string key, string value, string offsetX)
         {
-            string text = "";
+            string result = "";
 
             // A null or empty value drops the line, hyphen included. The entry's remaining keys
             // are then written with no "- " line of their own.
             if (!string.IsNullOrEmpty(value))
             {
                 // Append headline padding, tag, value, yaml syntax and line ending
-                text = offsetX + Constants.PADDING_HYPHEN + key + ": " + value + Environment.NewLine;
+                result = offsetX + Constants.PADDING_HYPHEN + key + ": " + value + Environment.NewLine;
             }
 
-            return text;
+            return result;
         }
 
         /// <summary>
@@ -123,14 +123,14 @@ namespace OXCRulesetEditor.SerializationModel
         /// <returns></returns>
         protected string SerializeStringList(string header, List<string> inputs, string padding, string offsetX)
         {
-            string text = "";
+            string result = "";
 
             if (inputs != null)
             {
                 // Append padding
                 string offsetX2 = offsetX + Constants.PADDING_SPACES;
                 // Append text
-                text += SerializeHeader(header, offsetX2);
+                result += SerializeHeader(header, offsetX2);
 
                 foreach (string input in inputs)
                 {
@@ -138,11 +138,11 @@ namespace OXCRulesetEditor.SerializationModel
                     // It is necessary since hyphen padding starts a new List where we want to end ideally are child of parent
                     if (padding == Constants.PADDING_HYPHEN) padding = Constants.PADDING_SPACES + padding;
 
-                    text += offsetX2 + padding + input + Environment.NewLine;
+                    result += offsetX2 + padding + input + Environment.NewLine;
                 }
             }
 
-            return text;
+            return result;
         }
 
         /// <summary>
@@ -156,43 +156,43 @@ namespace OXCRulesetEditor.SerializationModel
         /// <returns></returns>
         protected string SerializeNestedStringList(string header, string nestedListTagWithPadding, List<string> inputs, string padding, string offsetX)
         {
-            string text = "";
+            string result = "";
 
             if (inputs != null)
             {
                 // Append padding
                 string offsetX2 = offsetX + Constants.PADDING_SPACES;
                 
-                text += SerializeHeader(header, offsetX2);
+                result += SerializeHeader(header, offsetX2);
 
                 string offsetX3 = offsetX2 + Constants.PADDING_SPACES;
                 // Example for offsetX "": the header sits at two spaces, separator lines at four,
                 // and items at six spaces plus the padding.
                 string offsetX4 = offsetX3 + Constants.PADDING_SPACES;
 
-                foreach (string text2 in inputs)
+                foreach (string input in inputs)
                 {
                     // An empty entry marks the start of a new inner list, written one level below
                     // the header.
-                    if (string.IsNullOrEmpty(text2))
+                    if (string.IsNullOrEmpty(input))
                     {
-                        string text3 = nestedListTagWithPadding;
+                        string line = nestedListTagWithPadding;
                         // Trimmed so that the separator line ends in "-" with no trailing space.
-                        if (text3 == Constants.PADDING_HYPHEN)
-                            text3 = text3.TrimEnd();
-                        text += offsetX3 + text3 + Environment.NewLine;
+                        if (line == Constants.PADDING_HYPHEN)
+                            line = line.TrimEnd();
+                        result += offsetX3 + line + Environment.NewLine;
                     }
                     else
                     {
-                        string text3 = padding + text2;
+                        string line = padding + input;
                         // "[]" is written without the padding, so it stays a literal empty list.
-                        if (text2 == "[]") text3 = text2;
-                        text += offsetX4 + text3 + Environment.NewLine;
+                        if (input == "[]") line = input;
+                        result += offsetX4 + line + Environment.NewLine;
                     }
                 }
             }
 
-            return text;
+            return result;
         }
     }
 }

@@ -639,9 +639,9 @@ namespace OXCRulesetEditor.SerializationModel
             if(Interfaces != null)
             {
                 result += SerializeHeader("interfaces", Constants.PADDING_NONE);
-                foreach(InterfaceSM intferface in Interfaces)
+                foreach(InterfaceSM interfaceSM in Interfaces)
                 {
-                    result += intferface.Serialize(Constants.PADDING_SPACES);
+                    result += interfaceSM.Serialize(Constants.PADDING_SPACES);
                 }
             }
             return result;

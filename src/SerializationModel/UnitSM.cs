@@ -124,38 +124,38 @@ namespace OXCRulesetEditor.SerializationModel
         /// </summary>
         public string Serialize(string offsetX)
         {
-            string o = "";
+            string result = "";
 
-            o += SerializeStringWithHyphen("type", Type, offsetX);
-            o += SerializeStringWithSpaces("race", Race, offsetX);
-            o += SerializeStringWithSpaces("rank", Rank, offsetX);
+            result += SerializeStringWithHyphen("type", Type, offsetX);
+            result += SerializeStringWithSpaces("race", Race, offsetX);
+            result += SerializeStringWithSpaces("rank", Rank, offsetX);
             if (Stats != null)
             {
                 // The stat keys sit one padding step deeper than the unit keys, so they nest under
                 // the "stats:" header.
-                string offsetKey = Constants.PADDING_SPACES + offsetX;
-                o += SerializeHeader("stats", offsetKey);
-                o += Stats.Serialize(offsetKey);
+                string statsOffsetX = Constants.PADDING_SPACES + offsetX;
+                result += SerializeHeader("stats", statsOffsetX);
+                result += Stats.Serialize(statsOffsetX);
             }
-            o += SerializeStringWithSpaces("armor", Armor, offsetX);
-            o += SerializeStringWithSpaces("standHeight", StandHeight, offsetX);
-            o += SerializeStringWithSpaces("kneelHeight", KneelHeight, offsetX);
-            o += SerializeStringWithSpaces("floatHeight", FloatHeight, offsetX);
-            o += SerializeStringWithSpaces("value", Value, offsetX);
-            o += SerializeStringWithSpaces("deathSound", DeathSound, offsetX);
-            o += SerializeStringWithSpaces("aggroSound", AggroSound, offsetX);
-            o += SerializeStringWithSpaces("moveSound", MoveSound, offsetX);
-            o += SerializeStringWithSpaces("intelligence", Intelligence, offsetX);
-            o += SerializeStringWithSpaces("aggression", Aggression, offsetX);
-            o += SerializeStringWithSpaces("energyRecovery", EnergyRecovery, offsetX);
+            result += SerializeStringWithSpaces("armor", Armor, offsetX);
+            result += SerializeStringWithSpaces("standHeight", StandHeight, offsetX);
+            result += SerializeStringWithSpaces("kneelHeight", KneelHeight, offsetX);
+            result += SerializeStringWithSpaces("floatHeight", FloatHeight, offsetX);
+            result += SerializeStringWithSpaces("value", Value, offsetX);
+            result += SerializeStringWithSpaces("deathSound", DeathSound, offsetX);
+            result += SerializeStringWithSpaces("aggroSound", AggroSound, offsetX);
+            result += SerializeStringWithSpaces("moveSound", MoveSound, offsetX);
+            result += SerializeStringWithSpaces("intelligence", Intelligence, offsetX);
+            result += SerializeStringWithSpaces("aggression", Aggression, offsetX);
+            result += SerializeStringWithSpaces("energyRecovery", EnergyRecovery, offsetX);
             // The property is SpecialAbility but the YAML key is "specab". The key must match the
             // YamlAlias on the property so that reading and writing agree.
-            o += SerializeStringWithSpaces("specab", SpecialAbility, offsetX);
-            o += SerializeStringWithSpaces("spawnUnit", SpawnUnit, offsetX);
-            o += SerializeStringWithSpaces("livingWeapon", LivingWeapon, offsetX);
-            o += SerializeStringWithSpaces("meleeWeapon", MeleeWeapon, offsetX);
+            result += SerializeStringWithSpaces("specab", SpecialAbility, offsetX);
+            result += SerializeStringWithSpaces("spawnUnit", SpawnUnit, offsetX);
+            result += SerializeStringWithSpaces("livingWeapon", LivingWeapon, offsetX);
+            result += SerializeStringWithSpaces("meleeWeapon", MeleeWeapon, offsetX);
 
-            return o;
+            return result;
         }
     }
 }

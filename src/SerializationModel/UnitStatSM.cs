@@ -85,21 +85,21 @@ namespace OXCRulesetEditor.SerializationModel
         /// </summary>
         public string Serialize(string offsetX)
         {
-            string o = "";
+            string result = "";
 
-            o += SerializeStringWithSpaces("tu", TU, offsetX);
-            o += SerializeStringWithSpaces("stamina", Stamina, offsetX);
-            o += SerializeStringWithSpaces("health", Health, offsetX);
-            o += SerializeStringWithSpaces("bravery", Bravery, offsetX);
-            o += SerializeStringWithSpaces("reactions", Reactions, offsetX);
-            o += SerializeStringWithSpaces("firing", Firing, offsetX);
-            o += SerializeStringWithSpaces("throwing", Throwing, offsetX);
-            o += SerializeStringWithSpaces("strength", Strength, offsetX);
-            o += SerializeStringWithSpaces("psiStrength", PsiStrength, offsetX);
-            o += SerializeStringWithSpaces("psiSkill", PsiSkill, offsetX);
-            o += SerializeStringWithSpaces("melee", Melee, offsetX);
+            result += SerializeStringWithSpaces("tu", TU, offsetX);
+            result += SerializeStringWithSpaces("stamina", Stamina, offsetX);
+            result += SerializeStringWithSpaces("health", Health, offsetX);
+            result += SerializeStringWithSpaces("bravery", Bravery, offsetX);
+            result += SerializeStringWithSpaces("reactions", Reactions, offsetX);
+            result += SerializeStringWithSpaces("firing", Firing, offsetX);
+            result += SerializeStringWithSpaces("throwing", Throwing, offsetX);
+            result += SerializeStringWithSpaces("strength", Strength, offsetX);
+            result += SerializeStringWithSpaces("psiStrength", PsiStrength, offsetX);
+            result += SerializeStringWithSpaces("psiSkill", PsiSkill, offsetX);
+            result += SerializeStringWithSpaces("melee", Melee, offsetX);
 
-            return o;
+            return result;
         }
     }  
 }

@@ -46,20 +46,20 @@ namespace OXCRulesetEditor.SerializationModel
         {
             // Null for an empty input, so the parent writes "waves:" only when there are entries.
             // A null input throws.
-            List<WaveSM> rulesets = null;
+            List<WaveSM> serializationModels = null;
 
             if (viewModels.Count > 0)
             {
-                rulesets = new List<WaveSM>();
+                serializationModels = new List<WaveSM>();
 
                 foreach (WaveVM viewModel in viewModels)
                 {
-                    rulesets.Add(new WaveSM(viewModel));
+                    serializationModels.Add(new WaveSM(viewModel));
                 }
             }
 
 
-            return rulesets;
+            return serializationModels;
         }
 
         /// <summary>
@@ -69,16 +69,16 @@ namespace OXCRulesetEditor.SerializationModel
         /// <returns></returns>
         public string Serialize(string offsetX)
         {
-            string text = "";
+            string result = "";
 
             // With the parent's offsetX of four spaces this gives "    - ufo: X", then "
             // count: ..." and so on. Each empty field is skipped on its own line.
-            text += SerializeStringWithHyphen("ufo", Ufo, offsetX);
-            text += SerializeStringWithSpaces("count", Count, offsetX);
-            text += SerializeStringWithSpaces("trajectory", Trajectory, offsetX);
-            text += SerializeStringWithSpaces("timer", Timer, offsetX);
+            result += SerializeStringWithHyphen("ufo", Ufo, offsetX);
+            result += SerializeStringWithSpaces("count", Count, offsetX);
+            result += SerializeStringWithSpaces("trajectory", Trajectory, offsetX);
+            result += SerializeStringWithSpaces("timer", Timer, offsetX);
 
-            return text;
+            return result;
         }
     }
 }
