@@ -67,7 +67,7 @@ namespace OXCRulesetEditor.Tests
             Assert.Equal("600", second.Countries[0].FundingBase);
             Assert.Equal("[-5, 7.5, 42.5, 51]", second.Countries[1].GetAreas()[0]);
             Assert.Equal("true", second.Items[0].LOSRequired);
-            Assert.Equal("6", second.Items[0].BulletSprit);
+            Assert.Equal("6", second.Items[0].BulletSprite);
             Assert.Equal("[0, 7, 7]", second.MCDPatches[0].Data[0].GetLofts());
             Assert.Equal("4", second.MCDPatches[0].Data[1].TUWalk);
             Assert.Equal("-90", second.Regions[0].MissionZones[1][0][1]);

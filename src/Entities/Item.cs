@@ -32,12 +32,8 @@ namespace OXCRulesetEditor.Entities
         public string FloorSprite { get; set; }
         [YamlAlias("handSprite")]
         public string HandSprite { get; set; }
-        /// <summary>
-        /// The property name and the key differ. The alias binds the key bulletSprite, so renaming
-        /// the property changes no file.
-        /// </summary>
         [YamlAlias("bulletSprite")]
-        public string BulletSprit { get; set; }
+        public string BulletSprite { get; set; }
         [YamlAlias("fireSound")]
         public string FireSound { get; set; }
         [YamlAlias("hitSound")]

@@ -76,12 +76,8 @@ namespace OXCRulesetEditor.Entities
         [YamlAlias("startingTime")]
         public StartingTime StartingTime { get; set; }
 
-        /// <summary>
-        /// The property name drops a letter, but the YAML key stays costSoldier. Code that uses
-        /// this property must spell it CostSolder.
-        /// </summary>
         [YamlAlias("costSoldier")]
-        public string CostSolder { get; set; }
+        public string CostSoldier { get; set; }
 
         [YamlAlias("costEngineer")]
         public string CostEngineer { get; set; }

@@ -83,7 +83,7 @@ namespace OXCRulesetEditor.SerializationModel
         public StartingTimeSM StartingTime { get; set; }
 
         [YamlAlias("costSoldier")]
-        public string CostSolder { get; set; }
+        public string CostSoldier { get; set; }
 
         [YamlAlias("costEngineer")]
         public string CostEngineer { get; set; }
@@ -165,7 +165,7 @@ namespace OXCRulesetEditor.SerializationModel
             Researchs = ResearchSM.ConvertToSerializationModel(viewModel.Researchs);
             Soldiers = SoldierSM.ConvertToSerializationModel(viewModel.Soldiers);
             AlienFuel = viewModel.AlienFuel;
-            CostSolder = viewModel.CostSolder;
+            CostSoldier = viewModel.CostSoldier;
             CostEngineer = viewModel.CostEngineer;
             CostScientist = viewModel.CostScientist;
             InitialFunding = viewModel.InitialFunding;
@@ -520,7 +520,7 @@ namespace OXCRulesetEditor.SerializationModel
         private string SerializeSpecialParameters()
         {
             string result = "";
-            result += SerializeStringNoPadding("costSoldier", CostSolder);
+            result += SerializeStringNoPadding("costSoldier", CostSoldier);
             result += SerializeStringNoPadding("costEngineer", CostEngineer);
             result += SerializeStringNoPadding("costScientist", CostScientist);
             result += SerializeStringNoPadding("timePersonnel", TimePersonnel);

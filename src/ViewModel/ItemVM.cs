@@ -78,9 +78,6 @@ namespace OXCRulesetEditor.ViewModel
         public string SkillApplied { get; set; }
         public string ListOrder { get; set; }
 
-        /// <summary>
-        /// The model's BulletSprit is copied into BulletSprite.
-        /// </summary>
         public ItemVM(Item model)
         {
             Type = model.Type;
@@ -94,7 +91,7 @@ namespace OXCRulesetEditor.ViewModel
             BigSprite = model.BigSprite;
             FloorSprite = model.FloorSprite;
             HandSprite = model.HandSprite;
-            BulletSprite = model.BulletSprit;
+            BulletSprite = model.BulletSprite;
             FireSound = model.FireSound;
             HitSound = model.HitSound;
             HitAnimation = model.HitAnimation;

@@ -50,7 +50,7 @@ namespace OXCRulesetEditor.ViewModel
         
         public StartingTimeVM StartingTime { get; set; }
         
-        public string CostSolder { get; set; }
+        public string CostSoldier { get; set; }
         
         public string CostEngineer { get; set; }
         
@@ -120,7 +120,7 @@ namespace OXCRulesetEditor.ViewModel
             this.Researchs = ResearchVM.ConvertToViewModel(model.Researchs);
             this.Soldiers = SoldierVM.ConvertToViewModel(model.Soldiers);
             this.AlienFuel = model.AlienFuel;
-            this.CostSolder = model.CostSolder;
+            this.CostSoldier = model.CostSoldier;
             this.CostEngineer = model.CostEngineer;
             this.CostScientist = model.CostScientist;
             this.InitialFunding = model.InitialFunding;
