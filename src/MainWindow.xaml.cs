@@ -102,21 +102,21 @@ namespace OXCRulesetEditor
 
                 // Builds the view model and refreshes the control on the UI thread, because DoWork
                 // runs on a pool thread.
-                this.Dispatcher.Invoke((Action)(() =>
+                this.Dispatcher.Invoke(() =>
                 {
                     _rulesetControl.Refresh(new RulesetVM(ruleset));
                     _outputControl.WriteOutput("Ruleset Loaded: " + ruleset.Info.Filename);
-                }));
+                });
             }
             catch(Exception ex)
             {
                 _outputControl.WriteOutput("Error: " + ex.Message);
                 // After a failed load, falls back to a fresh rule set on the UI thread so the
                 // editor is not left showing partial data.
-                this.Dispatcher.Invoke((Action)(() =>
+                this.Dispatcher.Invoke(() =>
                 {
                     CreateNewRuleset();
-                }));
+                });
             }
         }
 

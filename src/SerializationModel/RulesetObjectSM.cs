@@ -44,7 +44,7 @@ namespace OXCRulesetEditor.SerializationModel
         /// <returns></returns>
         protected string SerializeHeader(string header, string offsetX)
         {
-            // Always writes a line, even if nothing follows it. The callers shown only call it
+            // Always writes a line, even if nothing follows it. The callers only call it
             // after their own null check.
             return offsetX + header + ":" + Environment.NewLine;
         }

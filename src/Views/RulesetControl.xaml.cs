@@ -16,7 +16,7 @@ namespace OXCRulesetEditor.Views
         private RulesetVM _currentRulesetVM;
 
         /// <summary>
-        /// Not read by any shown code in this control.
+        /// Not read anywhere in this control.
         /// </summary>
         private readonly Random _random = new Random();
 

@@ -3,7 +3,7 @@ using System.Windows.Controls;
 namespace OXCRulesetEditor.Views
 {
     /// <summary>
-    ///     Interaction logic for Soldierscontrol.xaml
+    ///     Interaction logic for SoldiersControl.xaml
     /// </summary>
     public partial class SoldiersControl : RulesetObjectControl
     {
