@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -43,16 +44,7 @@ namespace OXCRulesetEditor.Entities
         /// </summary>
         protected List<string> ConvertToStringList(List<List<List<string>>> inputs)
         {
-            if (inputs == null) return null;
-            List<string> result = new List<string>();
-            foreach (List<List<string>> input in inputs)
-            {
-                result.Add("");
-                if (input == null) continue;
-                if (input.Count == 0) result.Add("[]");
-                result.AddRange(input.Select(FlowList));
-            }
-            return result;
+            return ConvertToSeparatedList(inputs, FlowList);
         }
 
         /// <summary>
@@ -75,16 +67,7 @@ namespace OXCRulesetEditor.Entities
         /// </summary>
         protected List<string> ConvertToStringListNonArray(List<List<string>> inputs)
         {
-            if (inputs == null) return null;
-            List<string> result = new List<string>();
-            foreach (List<string> input in inputs)
-            {
-                result.Add("");
-                if (input == null) continue;
-                if (input.Count == 0) result.Add("[]");
-                result.AddRange(input.Select(Value));
-            }
-            return result;
+            return ConvertToSeparatedList(inputs, Value);
         }
 
         /// <summary>
@@ -98,6 +81,24 @@ namespace OXCRulesetEditor.Entities
             {
                 result.Add(month.Key + ":");
                 if (month.Value != null) result.AddRange(ConvertToStringList(month.Value));
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Per inner list an empty string, then each item converted; a null inner list gives only
+        /// the empty string, an empty one "", "[]".
+        /// </summary>
+        private static List<string> ConvertToSeparatedList<T>(List<List<T>> inputs, Func<T, string> convert)
+        {
+            if (inputs == null) return null;
+            List<string> result = new List<string>();
+            foreach (List<T> input in inputs)
+            {
+                result.Add("");
+                if (input == null) continue;
+                if (input.Count == 0) result.Add("[]");
+                result.AddRange(input.Select(convert));
             }
             return result;
         }
